@@ -3,7 +3,7 @@
 cd "$(dirname "$0")"
 sh run.sh & server=$!
 page=http://127.0.0.1:8080/RequestCITI.aspx
-for i in $(seq 120)
+for i in $(seq 300)
 do
     curl -sf -o /dev/null $page && break
     sleep 1

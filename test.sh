@@ -25,6 +25,17 @@ check()
 }
 check 'https gateway gets the payload' https://gateway.example/pay https://gateway.example/pay
 check 'javascript address leaves the target empty' 'javascript:alert(1)' ''
+# Given no gateway, a browser stays on the page instead of posting it to itself forever.
+dpkg -s chromium >/dev/null 2>&1 || { apt-get update; apt-get install -y chromium; }
+profile=$(mktemp -d)
+if timeout 60 chromium --headless --no-sandbox --disable-background-networking --user-data-dir=$profile --dump-dom "$page?MalltoCiti=a" 2>/dev/null | grep -q CitiBankUrl
+then
+    passed=$((passed + 1))
+else
+    failed=$((failed + 1))
+    echo "FAIL: no gateway leaves the page still"
+fi
+rm -rf $profile
 kill $server
 wait $server
 echo "$passed passed, $failed failed"

@@ -8,7 +8,8 @@
     <script type="text/javascript" language="javascript">
         function postCITIRequest() {
             document.getElementById("frmRequestCITI").action = document.getElementById("CitiBankUrl").value;
-            document.getElementById("frmRequestCITI").submit();
+            if (document.getElementById("CitiBankUrl").value != "")
+                document.getElementById("frmRequestCITI").submit();
         }
     </script>
 
